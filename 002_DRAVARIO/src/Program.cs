@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Forms;
 using DRAVARIO.Dialogs;
-using DRAVARIO.Class.CommonStructure;
+using GARRIMEX.Class.CommonStructure;
 using DRAVARIO.Class.CommonFunction;
 using System.IO;
 using System.Diagnostics;

@@ -4,7 +4,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using System.Xml;
 using System.Management;
-using DRAVARIO.Class.CommonStructure;
+using GARRIMEX.Class.CommonStructure;
 using DRAVARIO.Class.CommonFunction;
 using DRAVARIO.Class.CommonEnum;
 
