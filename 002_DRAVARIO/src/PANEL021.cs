@@ -1,0 +1,251 @@
+namespace DRAVARIO {
+	using System;
+	using System.Drawing;
+	using System.ComponentModel;
+	using System.Windows.Forms;
+
+	/// <summary>
+	/// PANEL021 の概要の説明です。（サポート終了日）
+	/// </summary>
+	public class PANEL021 : System.Windows.Forms.UserControl {
+		/// <summary>
+		/// 必要なデザイナ変数です。
+		/// </summary>
+		private System.ComponentModel.Container components = null;
+		private System.Windows.Forms.Button btnCancel;
+		private System.Windows.Forms.Button btnNext;
+		private System.Windows.Forms.Panel pnlMain;
+		private System.Windows.Forms.Label lblMsg6;
+		private System.Windows.Forms.Label lblMsg5;
+		private System.Windows.Forms.Label lblMsg4;
+		private System.Windows.Forms.Label lblMsg3;
+		private System.Windows.Forms.Label lblMsg2;
+		private System.Windows.Forms.Label lblMsg1;
+		private System.Windows.Forms.Label lblTitle;
+
+		public System.Windows.Forms.Button nextBtn;
+		public System.Windows.Forms.Button cancelBtn;
+		public System.Windows.Forms.Button backBtn;
+		// サポート終了日（年・月・日）
+		public System.Windows.Forms.Label yearLabel;
+		public System.Windows.Forms.Label monthLabel;
+		public System.Windows.Forms.Label dayLabel;
+
+		public System.Windows.Forms.Label[] lblMsg = new System.Windows.Forms.Label[ 7 ];
+
+
+		public PANEL021() {
+			// この呼び出しは、Windows.Forms フォーム デザイナで必要です。
+			InitializeComponent();
+
+
+			// 画面を上書きできるようにする配列を作成する。
+			lblMsg[ 0 ] = lblTitle;
+			lblMsg[ 1 ] = lblMsg1;
+			lblMsg[ 2 ] = lblMsg2;
+			lblMsg[ 3 ] = lblMsg3;
+			lblMsg[ 4 ] = lblMsg4;
+			lblMsg[ 5 ] = lblMsg5;
+			lblMsg[ 6 ] = lblMsg6;
+
+			this.nextBtn = this.btnNext;
+			this.cancelBtn = this.btnCancel;
+			// 戻るボタンはないため
+			this.backBtn = null;
+
+			// 初期は非表示
+			this.Visible = false;
+		}
+
+
+		/// <summary>
+		/// 使用されているリソースをすべてクリーンアップします。
+		/// </summary>
+		protected override void Dispose( bool disposing ) {
+			if( disposing ) {
+				if(components != null) {
+					components.Dispose();
+				}
+			}
+			base.Dispose( disposing );
+		}
+
+		#region コンポーネント デザイナで生成されたコード
+		/// <summary>
+		/// デザイナ サポートに必要なメソッドです。このメソッドの内容を
+		/// コード エディタで変更しないでください。
+		/// </summary>
+		private void InitializeComponent() {
+			btnCancel = new System.Windows.Forms.Button();
+			btnNext = new System.Windows.Forms.Button();
+			pnlMain = new System.Windows.Forms.Panel();
+			dayLabel = new System.Windows.Forms.Label();
+			monthLabel = new System.Windows.Forms.Label();
+			yearLabel = new System.Windows.Forms.Label();
+			lblMsg6 = new System.Windows.Forms.Label();
+			lblMsg5 = new System.Windows.Forms.Label();
+			lblMsg4 = new System.Windows.Forms.Label();
+			lblMsg3 = new System.Windows.Forms.Label();
+			lblMsg2 = new System.Windows.Forms.Label();
+			lblMsg1 = new System.Windows.Forms.Label();
+			lblTitle = new System.Windows.Forms.Label();
+			pnlMain.SuspendLayout();
+			SuspendLayout();
+			// 
+			// btnCancel
+			// 
+			btnCancel.Location = new System.Drawing.Point( 408, 428 );
+			btnCancel.Name = "btnCancel";
+			btnCancel.TabIndex = 3;
+			btnCancel.Text = "キャンセル(&C)";
+			btnCancel.Size = new System.Drawing.Size( 80, 20 );
+			// 
+			// btnNext
+			// 
+			btnNext.Location = new System.Drawing.Point( 320, 428 );
+			btnNext.Name = "btnNext";
+			btnNext.TabIndex = 1;
+			btnNext.Text = "次へ(&N)";
+			btnNext.Size = new System.Drawing.Size( 80, 20 );
+			// 
+			// pnlMain
+			// 
+			pnlMain.BackColor = System.Drawing.Color.White;
+			pnlMain.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+			pnlMain.Controls.Add( dayLabel );
+			pnlMain.Controls.Add( monthLabel );
+			pnlMain.Controls.Add( yearLabel );
+			pnlMain.Controls.Add( lblMsg6 );
+			pnlMain.Controls.Add( lblMsg5 );
+			pnlMain.Controls.Add( lblMsg4 );
+			pnlMain.Controls.Add( lblMsg3 );
+			pnlMain.Controls.Add( lblMsg2 );
+			pnlMain.Controls.Add( lblMsg1 );
+			pnlMain.Controls.Add( lblTitle );
+			pnlMain.Location = new System.Drawing.Point( 20, 20 );
+			pnlMain.Name = "pnlMain";
+			pnlMain.Size = new System.Drawing.Size( 464, 393 );
+			pnlMain.TabIndex = 4;
+			// 
+			// dayLabel
+			// 
+			dayLabel.BackColor = System.Drawing.Color.White;
+			dayLabel.Font = new System.Drawing.Font( "MS UI Gothic", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(128)) );
+			dayLabel.Location = new System.Drawing.Point( 252, 116 );
+			dayLabel.Name = "dayLabel";
+			dayLabel.Size = new System.Drawing.Size( 20, 18 );
+			dayLabel.TabIndex = 19;
+			// 
+			// monthLabel
+			// 
+			monthLabel.BackColor = System.Drawing.Color.White;
+			monthLabel.Font = new System.Drawing.Font( "MS UI Gothic", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(128)) );
+			monthLabel.Location = new System.Drawing.Point( 212, 116 );
+			monthLabel.Name = "monthLabel";
+			monthLabel.Size = new System.Drawing.Size( 20, 18 );
+			monthLabel.TabIndex = 18;
+			// 
+			// yearLabel
+			// 
+			yearLabel.BackColor = System.Drawing.Color.White;
+			yearLabel.Font = new System.Drawing.Font( "MS UI Gothic", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(128)) );
+			yearLabel.Location = new System.Drawing.Point( 160, 116 );
+			yearLabel.Name = "yearLabel";
+			yearLabel.Size = new System.Drawing.Size( 32, 18 );
+			yearLabel.TabIndex = 17;
+			// 
+			// lblMsg6
+			// 
+			lblMsg6.BackColor = System.Drawing.Color.White;
+			lblMsg6.Font = new System.Drawing.Font( "MS UI Gothic", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(128)) );
+			lblMsg6.Location = new System.Drawing.Point( 272, 116 );
+			lblMsg6.Name = "lblMsg6";
+			lblMsg6.Size = new System.Drawing.Size( 20, 14 );
+			lblMsg6.TabIndex = 16;
+			// 
+			// lblMsg5
+			// 
+			lblMsg5.BackColor = System.Drawing.Color.White;
+			lblMsg5.Font = new System.Drawing.Font( "MS UI Gothic", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(128)) );
+			lblMsg5.Location = new System.Drawing.Point( 232, 116 );
+			lblMsg5.Name = "lblMsg5";
+			lblMsg5.Size = new System.Drawing.Size( 20, 14 );
+			lblMsg5.TabIndex = 15;
+			// 
+			// lblMsg4
+			// 
+			lblMsg4.BackColor = System.Drawing.Color.White;
+			lblMsg4.Font = new System.Drawing.Font( "MS UI Gothic", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(128)) );
+			lblMsg4.Location = new System.Drawing.Point( 192, 116 );
+			lblMsg4.Name = "lblMsg4";
+			lblMsg4.Size = new System.Drawing.Size( 20, 14 );
+			lblMsg4.TabIndex = 14;
+			// 
+			// lblMsg3
+			// 
+			lblMsg3.BackColor = System.Drawing.Color.White;
+			lblMsg3.Font = new System.Drawing.Font( "MS UI Gothic", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(128)) );
+			lblMsg3.Location = new System.Drawing.Point( 40, 116 );
+			lblMsg3.Name = "lblMsg3";
+			lblMsg3.Size = new System.Drawing.Size( 120, 14 );
+			lblMsg3.TabIndex = 13;
+			// 
+			// lblMsg2
+			// 
+			lblMsg2.BackColor = System.Drawing.Color.White;
+			lblMsg2.Font = new System.Drawing.Font( "MS UI Gothic", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(128)) );
+			lblMsg2.Location = new System.Drawing.Point( 24, 90 );
+			lblMsg2.Name = "lblMsg2";
+			lblMsg2.Size = new System.Drawing.Size( 416, 14 );
+			lblMsg2.TabIndex = 12;
+			// 
+			// lblMsg1
+			// 
+			lblMsg1.BackColor = System.Drawing.Color.White;
+			lblMsg1.Font = new System.Drawing.Font( "MS UI Gothic", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(128)) );
+			lblMsg1.Location = new System.Drawing.Point( 24, 72 );
+			lblMsg1.Name = "lblMsg1";
+			lblMsg1.Size = new System.Drawing.Size( 416, 14 );
+			lblMsg1.TabIndex = 11;
+			// 
+			// lblTitle
+			// 
+			lblTitle.BackColor = System.Drawing.Color.White;
+			lblTitle.Font = new System.Drawing.Font( "MS UI Gothic", 14.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((System.Byte)(128)) );
+			lblTitle.Location = new System.Drawing.Point( 15, 15 );
+			lblTitle.Name = "lblTitle";
+			lblTitle.Size = new System.Drawing.Size( 422, 18 );
+			lblTitle.TabIndex = 10;
+			// 
+			// PANEL021
+			// 
+			Controls.Add( btnCancel );
+			Controls.Add( btnNext );
+			Controls.Add( pnlMain );
+			Name = "PANEL021";
+			Size = new System.Drawing.Size( 504, 463 );
+			VisibleChanged += new System.EventHandler( this.PANEL021_VisibleChanged );
+			pnlMain.ResumeLayout( false );
+			ResumeLayout( false );
+
+		}
+		#endregion
+
+		// ***********************************************************************
+		// 関数名　：PANEL021_VisibleChanged
+		// 機　能　：PANEL021が表示されたら発生。ここで、初期化処理を実施
+		// 引き数　：object sender, System.EventArgs e
+		// 戻り値　：なし
+		// ***********************************************************************
+
+		private void PANEL021_VisibleChanged(object sender, System.EventArgs e) {
+			try {
+				//初期カーソル設定
+				this.nextBtn.Focus();
+			} catch {
+				//エラーイベントログ書き込み
+				DRAVARIO.Class.CommonFunction.CommonFunctionS.EventLog_Write();
+			}
+		}
+	}
+}
