@@ -114,7 +114,6 @@ namespace DRAVARIO.Dialogs
 			this.Text = "NECからのお知らせ";
 			this.Load += new System.EventHandler(this.WizardDialog_Load);
 			this.Activated += new System.EventHandler(this.WizardDialog_Activated);
-			this.Paint += new System.Windows.Forms.PaintEventHandler(this.WizardDialog_Paint);
 		}
 		#endregion
 		//**********************************************************************************
@@ -195,23 +194,6 @@ namespace DRAVARIO.Dialogs
 				this.Close();
 			}
 
-		}
-		//**********************************************************************************
-		/// <summary>
-		/// タイトルバー再描画
-		/// </summary>
-		//**********************************************************************************
-		private void WizardDialog_Paint(object sender, System.Windows.Forms.PaintEventArgs e)
-		{
-			try
-			{
-				this.Refresh();
-			}
-			catch
-			{
-				CommonFunctionS.Error_Proc();
-				this.Close();
-			}
 		}
 		//**********************************************************************************
 		/// <summary>
