@@ -223,6 +223,7 @@ namespace Tests
 				timer.Interval = 100;
 				Assert.IsTrue(Files.WaitFor(() => { Wizard.Pump(); return w.Dialog.IsDisposed; }, 10));
 				Assert.AreEqual("Balloon", Files.Get(w.AppInfo, "/apinfo/form"));
+				Assert.IsFalse(((NotifyIcon)w.Private("notifyIcon1")).Visible);
 				CollectionAssert.IsEmpty(w.Boxes);
 			}
 		}

@@ -265,7 +265,7 @@ namespace DRAVARIO.Dialogs
 						return;
 					}
 					//ウィザードダイアログ表示終了
-					this.Close();
+					End_Proc();
 				}
 			}
 			catch
