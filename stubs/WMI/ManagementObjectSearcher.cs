@@ -12,13 +12,18 @@ namespace System.Management
 	/// <summary>
 	/// WMI クエリの検索（Win32_Process と Win32_OperatingSystem のみ）
 	/// </summary>
-	public class ManagementObjectSearcher
+	public class ManagementObjectSearcher : IDisposable
 	{
 		private string _query;
 
 		public ManagementObjectSearcher(string queryString)
 		{
 			_query = queryString;
+		}
+
+		// スタブはネイティブ資源を持たないので、Dispose は何もしない
+		public void Dispose()
+		{
 		}
 
 		/// <summary>
@@ -93,7 +98,7 @@ namespace System.Management
 	/// <summary>
 	/// クエリ結果の集まり
 	/// </summary>
-	public class ManagementObjectCollection : IEnumerable
+	public class ManagementObjectCollection : IEnumerable, IDisposable
 	{
 		private ArrayList _items;
 
@@ -106,12 +111,16 @@ namespace System.Management
 		{
 			return _items.GetEnumerator();
 		}
+
+		public void Dispose()
+		{
+		}
 	}
 
 	/// <summary>
 	/// WMI オブジェクト（プロパティ一つ）
 	/// </summary>
-	public class ManagementObject
+	public class ManagementObject : IDisposable
 	{
 		private string _name;
 		private object _value;
@@ -130,6 +139,10 @@ namespace System.Management
 					throw new ArgumentException("WMI stub: no property " + propertyName);
 				return _value;
 			}
+		}
+
+		public void Dispose()
+		{
 		}
 	}
 }
