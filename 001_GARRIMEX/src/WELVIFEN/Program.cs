@@ -86,10 +86,11 @@ namespace WELVIFEN
                     // running.
                     isActive = 0;
                     //プロセスを確認
-                    ManagementObjectSearcher searcher
-                          = new ManagementObjectSearcher("SELECT * FROM Win32_Process");
-
-                    foreach (ManagementObject process in searcher.Get())
+                    using (ManagementObjectSearcher searcher
+                          = new ManagementObjectSearcher("SELECT * FROM Win32_Process"))
+                    using (ManagementObjectCollection processes = searcher.Get())
+                    foreach (ManagementObject process in processes)
+                    using (process)
                     {
                         // The name is upper-cased before comparing because App_Name is stored in
                         // capitals.
@@ -196,6 +197,12 @@ namespace WELVIFEN
                                 File.Copy(AppPath.NECPRMS_BK_FilePath, AppPath.NECPRMS_FilePath, true);
                                 //コピーしたらもう一度必要データ(ProcessID)を取り直す
                                 processid = CommonFunctionS.Read_XML(AppPath.NECPRMS_FilePath, Const.ProcessID_Path);
+                                if (processid == Const.XmlReadError)
+                                {
+                                    ///エラー処理
+                                    Err_Cnt = CommonFunctionS.Error_Proc(Err_Cnt);
+                                    continue;//読【１】へ
+                                }
                             }
                             else
                             {
@@ -234,9 +241,13 @@ namespace WELVIFEN
 
                             DateTime nowDT = System.DateTime.Now;
                             DateTime wkDT = System.DateTime.Now;
-                            // DateTime.Parse throws on a value it cannot parse. The outer catch
-                            // then logs and ends Main, not just this pass.
-                            wkDT = DateTime.Parse(timer);
+                            // An ontimer that is not a date counts as an error, like a failed read.
+                            if (DateTime.TryParse(timer, out wkDT) == false)
+                            {
+                                ///エラー処理
+                                Err_Cnt = CommonFunctionS.Error_Proc(Err_Cnt);
+                                continue;//読【１】へ
+                            }
                             // Example: with ontimer at 09:00 and the time now 09:05, ts is -5
                             // minutes, so the tool is launched.
                             TimeSpan ts = wkDT - nowDT;
