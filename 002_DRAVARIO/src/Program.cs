@@ -101,6 +101,7 @@ namespace DRAVARIO {
 					}
 					else {
 						CommonFunctionS.Error_Proc();
+						return;
 					}
 
 					MessageBox.Show(strMessage, strKikidouTitle, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);

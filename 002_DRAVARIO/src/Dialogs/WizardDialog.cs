@@ -134,10 +134,9 @@ namespace DRAVARIO.Dialogs
 
 				//ウィザードダイアログ初期化
 				_nowPanelIndex = 0;
-				// Each Ready method adds its panel and sets this.Text from that panel's TITLE. The
-				// call order therefore decides the caption, which ends on the title from
-				// P131_Ready. A failing Ready closes the dialog itself, but Load still calls the
-				// remaining ones.
+				// Each Ready method adds its panel and reads its TITLE into this.Text. The caption
+				// is then set again from the TITLE of each panel that Visible_Chg shows. A failing
+				// Ready closes the dialog itself, but Load still calls the remaining ones.
 				P001_Ready();
 				P003_Ready();
 				P007_Ready();
@@ -345,6 +344,9 @@ namespace DRAVARIO.Dialogs
 				{
 					// パネルが有る場合表示//非表示
 					ctrToShow.Visible = visiblePrm;
+					// 表示するパネルの表題をタイトルバーに
+					if(visiblePrm)
+						this.Text = CommonFunctionS.Read_XML(_appFileInfo.NECPRMS_FilePath, "/PP/Message/MES" + chgCtrl.Remove(0,5) + "/TITLE");
 				}
 				return true;
 			}
@@ -1485,11 +1487,13 @@ namespace DRAVARIO.Dialogs
 				//プリインのOSデータポケットを読み取ってOEMかどうかを調べ、OEMの場合はきちんとしたサポートURLへ
 				//OEM以外の場合は擬似的サポートurlに
 				//該当文字列を変換し、ラベルに表示
-				ManagementObjectSearcher getOSInfo = new ManagementObjectSearcher("SELECT SerialNumber FROM Win32_OperatingSystem");
+				using(ManagementObjectSearcher getOSInfo = new ManagementObjectSearcher("SELECT SerialNumber FROM Win32_OperatingSystem"))
+				using(ManagementObjectCollection colOSInfo = getOSInfo.Get())
 				// WMI Win32_OperatingSystem: a SerialNumber containing "OEM" selects /PP/URL/OEM,
 				// any other value /PP/URL/ETC. If the query yields no object the link keeps its
 				// designer text; if it yields several, the last one wins.
-				foreach(ManagementObject objOSInfo in getOSInfo.Get())
+				foreach(ManagementObject objOSInfo in colOSInfo)
+				using(objOSInfo)
 				{
 					if(objOSInfo["SerialNumber"].ToString().IndexOf("OEM") != -1)
 					{
@@ -1627,8 +1631,10 @@ namespace DRAVARIO.Dialogs
 				//プリインのOSデータポケットを読み取ってOEMかどうかを調べ、OEMの場合はきちんとしたサポートURLへ
 				//OEM以外の場合は擬似的サポートurlに
 				//該当文字列を変換し、ラベルに表示
-				ManagementObjectSearcher getOSInfo = new ManagementObjectSearcher("SELECT SerialNumber FROM Win32_OperatingSystem");
-				foreach(ManagementObject objOSInfo in getOSInfo.Get())
+				using(ManagementObjectSearcher getOSInfo = new ManagementObjectSearcher("SELECT SerialNumber FROM Win32_OperatingSystem"))
+				using(ManagementObjectCollection colOSInfo = getOSInfo.Get())
+				foreach(ManagementObject objOSInfo in colOSInfo)
+				using(objOSInfo)
 				{
 					if(objOSInfo["SerialNumber"].ToString().IndexOf("OEM") != -1)
 					{
@@ -1708,8 +1714,10 @@ namespace DRAVARIO.Dialogs
 				//プリインのOSデータポケットを読み取ってOEMかどうかを調べ、OEMの場合はきちんとしたサポートURLへ
 				//OEM以外の場合は擬似的サポートurlに
 				//該当文字列を変換し、ラベルに表示
-				ManagementObjectSearcher getOSInfo = new ManagementObjectSearcher("SELECT SerialNumber FROM Win32_OperatingSystem");
-				foreach(ManagementObject objOSInfo in getOSInfo.Get())
+				using(ManagementObjectSearcher getOSInfo = new ManagementObjectSearcher("SELECT SerialNumber FROM Win32_OperatingSystem"))
+				using(ManagementObjectCollection colOSInfo = getOSInfo.Get())
+				foreach(ManagementObject objOSInfo in colOSInfo)
+				using(objOSInfo)
 				{
 					if(objOSInfo["SerialNumber"].ToString().IndexOf("OEM") != -1)
 					{
@@ -2083,8 +2091,10 @@ namespace DRAVARIO.Dialogs
 				//プリインのOSデータポケットを読み取ってOEMかどうかを調べ、OEMの場合はきちんとしたサポートURLへ
 				//OEM以外の場合は擬似的サポートurlに
 				//該当文字列を変換し、ラベルに表示
-				ManagementObjectSearcher getOSInfo = new ManagementObjectSearcher("SELECT SerialNumber FROM Win32_OperatingSystem");
-				foreach(ManagementObject objOSInfo in getOSInfo.Get())
+				using(ManagementObjectSearcher getOSInfo = new ManagementObjectSearcher("SELECT SerialNumber FROM Win32_OperatingSystem"))
+				using(ManagementObjectCollection colOSInfo = getOSInfo.Get())
+				foreach(ManagementObject objOSInfo in colOSInfo)
+				using(objOSInfo)
 				{
 					if(objOSInfo["SerialNumber"].ToString().IndexOf("OEM") != -1)
 					{
@@ -2217,8 +2227,10 @@ namespace DRAVARIO.Dialogs
 				//プリインのOSデータポケットを読み取ってOEMかどうかを調べ、OEMの場合はきちんとしたサポートURLへ
 				//OEM以外の場合は擬似的サポートurlに
 				//該当文字列を変換し、ラベルに表示
-				ManagementObjectSearcher getOSInfo = new ManagementObjectSearcher("SELECT SerialNumber FROM Win32_OperatingSystem");
-				foreach(ManagementObject objOSInfo in getOSInfo.Get())
+				using(ManagementObjectSearcher getOSInfo = new ManagementObjectSearcher("SELECT SerialNumber FROM Win32_OperatingSystem"))
+				using(ManagementObjectCollection colOSInfo = getOSInfo.Get())
+				foreach(ManagementObject objOSInfo in colOSInfo)
+				using(objOSInfo)
 				{
 					if(objOSInfo["SerialNumber"].ToString().IndexOf("OEM") != -1)
 					{
@@ -2417,8 +2429,10 @@ namespace DRAVARIO.Dialogs
 				//プリインのOSデータポケットを読み取ってOEMかどうかを調べ、OEMの場合はきちんとしたサポートURLへ
 				//OEM以外の場合は擬似的サポートurlに
 				//該当文字列を変換し、ラベルに表示
-				ManagementObjectSearcher getOSInfo = new ManagementObjectSearcher("SELECT SerialNumber FROM Win32_OperatingSystem");
-				foreach(ManagementObject objOSInfo in getOSInfo.Get())
+				using(ManagementObjectSearcher getOSInfo = new ManagementObjectSearcher("SELECT SerialNumber FROM Win32_OperatingSystem"))
+				using(ManagementObjectCollection colOSInfo = getOSInfo.Get())
+				foreach(ManagementObject objOSInfo in colOSInfo)
+				using(objOSInfo)
 				{
 					if(objOSInfo["SerialNumber"].ToString().IndexOf("OEM") != -1)
 					{
@@ -2503,8 +2517,10 @@ namespace DRAVARIO.Dialogs
 				//プリインのOSデータポケットを読み取ってOEMかどうかを調べ、OEMの場合はきちんとしたサポートURLへ
 				//OEM以外の場合は擬似的サポートurlに
 				//該当文字列を変換し、ラベルに表示
-				ManagementObjectSearcher getOSInfo = new ManagementObjectSearcher("SELECT SerialNumber FROM Win32_OperatingSystem");
-				foreach(ManagementObject objOSInfo in getOSInfo.Get())
+				using(ManagementObjectSearcher getOSInfo = new ManagementObjectSearcher("SELECT SerialNumber FROM Win32_OperatingSystem"))
+				using(ManagementObjectCollection colOSInfo = getOSInfo.Get())
+				foreach(ManagementObject objOSInfo in colOSInfo)
+				using(objOSInfo)
 				{
 					if(objOSInfo["SerialNumber"].ToString().IndexOf("OEM") != -1)
 					{
