@@ -248,11 +248,10 @@ namespace DRAVARIO.Dialogs
 		{
 			try
 			{
-				System.DateTime tim_t = System.DateTime.Now;
 				// onTime minus now, in seconds; zero or below means the reappearance time has
 				// passed. E.g. onTime five minutes ahead gives 300 and nothing happens. The next
 				// tick, up to ten minutes later, finds it negative.
-				double num = (double)((TimeSpan)(this.onTime - tim_t)).TotalSeconds;
+				double num = (this.onTime - System.DateTime.Now).TotalSeconds;
 				// 再表示タイマー時間 < 現在時刻 の場合
 				if(num <= 0)
 				{
@@ -286,28 +285,28 @@ namespace DRAVARIO.Dialogs
 			{
 				string stPanelNo = null;
 				// int 型数値パネル番号文字列に変換
-				string stPaneIndex = pIndex.ToString();
+				string stPanelIndex = pIndex.ToString();
 				// Pads the number to three digits: 8 gives "008", 41 gives "041", 131 gives "131".
 				// Four or more digits give "FALSE", which every caller checks for. Negatives are
 				// not rejected: -5 gives "0-5", so callers test for -1 before calling.
-				switch(stPaneIndex.Length)
+				switch(stPanelIndex.Length)
 				{
 					case 1:
 					{
 						// パネル名=00+文字列
-						stPanelNo = "00" + stPaneIndex;
+						stPanelNo = "00" + stPanelIndex;
 						break;
 					}
 					case 2:
 					{
 						// パネル名=0+文字列
-						stPanelNo = "0" + stPaneIndex;
+						stPanelNo = "0" + stPanelIndex;
 						break;
 					}
 					case 3:
 					{
 						// パネル名=文字列
-						stPanelNo = stPaneIndex;
+						stPanelNo = stPanelIndex;
 						break;
 					}
 					default:
@@ -719,8 +718,8 @@ namespace DRAVARIO.Dialogs
 				System.Xml.XmlNodeList objList = xmldoc.SelectNodes(matchStr);
 				//動作判定用インデックス
 				int iExec = 0;
-				// ページランク初期化
-				int iPagerank = -1;
+				// 採用行インデックス初期化
+				int iMatchRow = -1;
 
 				//**************************
 				//次プロンプト判定処理
@@ -753,26 +752,26 @@ namespace DRAVARIO.Dialogs
 					userFlg = false;
 					iExec = 1;
 
-					int idM1;
+					int idxAttr;
 					// Conditions are checked in attrArray order, and the loop stops at the first
 					// one that fails. A row carrying none of the names keeps iExec at 1 and
 					// matches unconditionally, so such a row placed first hides every row after
 					// it.
-					for(idM1=0; idM1 < attrArray.Length; idM1++)
+					for(idxAttr=0; idxAttr < attrArray.Length; idxAttr++)
 					{
-						if(excTag.IndexOf(attrArray[idM1]) != -1)
+						if(excTag.IndexOf(attrArray[idxAttr]) != -1)
 						{
 							//読み込んだ条件をXMLの同パスと比較を行う
-							System.Xml.XmlNodeList xnList = xmldoc.SelectNodes("/PP/Balloon/" + attrArray[idM1]);
+							System.Xml.XmlNodeList xnList = xmldoc.SelectNodes("/PP/Balloon/" + attrArray[idxAttr]);
 							// A RADIO value is an index into the current panel's rdoCollection,
 							// and the row matches only if that button is checked. Only panels 3,
 							// 9, 22 and 23 are handled. Any other current panel makes the whole
 							// lookup return -1, including the first lookup from Load while the
 							// index is still 0. An index outside the collection throws and also
 							// ends in -1.
-							if(attrArray[idM1]=="RADIO")
+							if(attrArray[idxAttr]=="RADIO")
 							{
-								int iRadio = int.Parse(objList.Item(0).ChildNodes.Item(idxParent).Attributes[attrArray[idM1]].InnerText);
+								int iRadio = int.Parse(objList.Item(0).ChildNodes.Item(idxParent).Attributes[attrArray[idxAttr]].InnerText);
 								switch(_nowPanelIndex)
 								{
 									case 3:
@@ -809,9 +808,9 @@ namespace DRAVARIO.Dialogs
 									}
 								}
 							}
-							else if(attrArray[idM1]=="UsetID")
+							else if(attrArray[idxAttr]=="UsetID")
 								userFlg = true;
-							else if(objList.Item(0).ChildNodes.Item(idxParent).Attributes[attrArray[idM1]].InnerText != xnList.Item(0).InnerText)
+							else if(objList.Item(0).ChildNodes.Item(idxParent).Attributes[attrArray[idxAttr]].InnerText != xnList.Item(0).InnerText)
 								iExec = -1;
 
 							if(iExec == -1)
@@ -821,7 +820,7 @@ namespace DRAVARIO.Dialogs
 
 					if(iExec == 1)
 					{
-						iPagerank = idxParent;
+						iMatchRow = idxParent;
 						break;
 					}
 				}
@@ -835,13 +834,13 @@ namespace DRAVARIO.Dialogs
 				//規定の条件に該当したパネルが次のパネルになります
 				if(iExec == 1)
 				{
-					int iPagero = 0;
+					int iNextPanel = 0;
 					string uid = null, se = null;
 					bool numFlg = true;
 					//最終行処理
-					if(objList.Item(0).ChildNodes.Item(iPagerank).FirstChild.Attributes[panel].InnerText == "CLOSE")
+					if(objList.Item(0).ChildNodes.Item(iMatchRow).FirstChild.Attributes[panel].InnerText == "CLOSE")
 					{
-						iPagero = 0;
+						iNextPanel = 0;
 					}
 					else
 					{
@@ -849,11 +848,10 @@ namespace DRAVARIO.Dialogs
 						if(userFlg)
 						{
 							// Validation exists only for panels 41, 51, 611 and 612. On failure
-							// iPagero is set to the current panel, so Panel_Ready hides it and
+							// iNextPanel is set to the current panel, so Panel_Ready hides it and
 							// shows the same panel again with its error label filled. Any other
-							// panel leaves iPagero at 0.
-							int ix2 = _nowPanelIndex;
-							switch(ix2)
+							// panel leaves iNextPanel at 0.
+							switch(_nowPanelIndex)
 							{
 								case 41:
 								{
@@ -869,22 +867,22 @@ namespace DRAVARIO.Dialogs
 									// Only the text before the first space is checked as the date,
 									// e.g. "<date> 0:00:00" is checked as "<date>". The full text
 									// is what gets stored as SupportEND.
-									string[] banhoArray = se.Split(stSeparator);
+									string[] seArray = se.Split(stSeparator);
 									//ユーザID妥当性チェック用
 									if(!Check_InputData(uid,"UserID", sPanel041.proIdTBox.MaxLength))
 									{
 										//ユーザーＩＤ内容が不正な場合は失敗、
 										numFlg = false;
 										sPanel041.userNoErr.Text = "お客様番号入力情報が不正です。";
-										iPagero = 41;
+										iNextPanel = 41;
 									}
 									//サポート終了日付妥当性チェック用
-									if(!Check_InputData(banhoArray[0],"SupportEnd", 0))
+									if(!Check_InputData(seArray[0],"SupportEnd", 0))
 									{
 										//サポート終了日付が不正な場合は失敗
 										numFlg = false;
 										sPanel041.supportEndErr.Text = "サポート終了日入力情報が不正です。";
-										iPagero = 41;
+										iNextPanel = 41;
 									}
 									// For this panel a false numFlg skips both the jump and the
 									// recording block below, so nothing is written for a rejected
@@ -895,7 +893,7 @@ namespace DRAVARIO.Dialogs
 									}
 
 									//次に処理すべきプロンプトを取得
-									iPagero = int.Parse(objList.Item(0).ChildNodes.Item(iPagerank).FirstChild.Attributes[panel].InnerText.Replace(panel,""));
+									iNextPanel = int.Parse(objList.Item(0).ChildNodes.Item(iMatchRow).FirstChild.Attributes[panel].InnerText.Replace(panel,""));
 									break;
 								}
 								case 51:
@@ -908,11 +906,11 @@ namespace DRAVARIO.Dialogs
 									{
 										//ユーザーＩＤ内容が不正な場合は失敗、
 										sPanel051.userIdErr.Text = "お客様番号入力情報が不正です。";
-										iPagero = 51;
+										iNextPanel = 51;
 										break;
 									}
 									//次に処理すべきプロンプトを取得
-									iPagero = int.Parse(objList.Item(0).ChildNodes.Item(iPagerank).FirstChild.Attributes[panel].InnerText.Replace(panel,""));
+									iNextPanel = int.Parse(objList.Item(0).ChildNodes.Item(iMatchRow).FirstChild.Attributes[panel].InnerText.Replace(panel,""));
 									break;
 								}
 								case 611:
@@ -925,11 +923,11 @@ namespace DRAVARIO.Dialogs
 									{
 										//ユーザーＩＤ内容が不正な場合は失敗、
 										sPanel611.userIdErr.Text = "お客様番号入力情報が不正です。";
-										iPagero = 611;
+										iNextPanel = 611;
 										break;
 									}
 									//次に処理すべきプロンプトを取得
-									iPagero = int.Parse(objList.Item(0).ChildNodes.Item(iPagerank).FirstChild.Attributes[panel].InnerText.Replace(panel,""));
+									iNextPanel = int.Parse(objList.Item(0).ChildNodes.Item(iMatchRow).FirstChild.Attributes[panel].InnerText.Replace(panel,""));
 									break;
 								}
 								case 612:
@@ -942,11 +940,11 @@ namespace DRAVARIO.Dialogs
 									{
 										//ユーザーＩＤ内容が不正な場合は失敗、
 										sPanel612.userIdErr.Text = "お客様番号入力情報が不正です。";
-										iPagero = 612;
+										iNextPanel = 612;
 										break;
 									}
 									//次に処理すべきプロンプトを取得
-									iPagero = int.Parse(objList.Item(0).ChildNodes.Item(iPagerank).FirstChild.Attributes[panel].InnerText.Replace(panel,""));
+									iNextPanel = int.Parse(objList.Item(0).ChildNodes.Item(iMatchRow).FirstChild.Attributes[panel].InnerText.Replace(panel,""));
 									break;
 								}
 								default:
@@ -958,14 +956,14 @@ namespace DRAVARIO.Dialogs
 						else
 						{
 							//次に処理すべきプロンプトを取得
-							iPagero = int.Parse(objList.Item(0).ChildNodes.Item(iPagerank).FirstChild.Attributes[panel].InnerText.Replace(panel,""));
+							iNextPanel = int.Parse(objList.Item(0).ChildNodes.Item(iMatchRow).FirstChild.Attributes[panel].InnerText.Replace(panel,""));
 						}
 					}
 					//入力内容が正しい場合のみ記録
 					if(numFlg)
 					{
 						//StopにはSYSTEM TimeをstopSupportはSE - 今日の日付で処理を記録
-						string stWk = objList.Item(0).ChildNodes.Item(iPagerank).InnerXml;
+						string stWk = objList.Item(0).ChildNodes.Item(iMatchRow).InnerXml;
 						// The row's inner markup is split on spaces, and each token containing '='
 						// is cut to the name before it, e.g. ontimer="30" becomes ontimer. Names
 						// listed in aryNode are written to /PP/Balloon/<name> in the order they
@@ -975,23 +973,23 @@ namespace DRAVARIO.Dialogs
 						char[] stSeparator = new char[]{' '};
 						string[] strArray = stWk.Split(stSeparator);
 
-						for(int idx2=0; idx2 < strArray.Length; idx2++)
+						for(int idxToken=0; idxToken < strArray.Length; idxToken++)
 						{
-							int idx3 = 0;
+							int idxEqual = 0;
 							int length = 0;
-							idx3 = strArray[idx2].IndexOf('=');
-							if(idx3 != -1)
+							idxEqual = strArray[idxToken].IndexOf('=');
+							if(idxEqual != -1)
 							{
 							
-								length = strArray[idx2].Length - idx3;
+								length = strArray[idxToken].Length - idxEqual;
 								if(length == -1)
 									return -1;
-								strArray[idx2] = strArray[idx2].Remove(idx3, length);
+								strArray[idxToken] = strArray[idxToken].Remove(idxEqual, length);
 								// iExec is reused as the loop counter here, so after this point it
-								// no longer holds the match flag; only iPagero is returned.
+								// no longer holds the match flag; only iNextPanel is returned.
 								for(iExec=0; iExec<aryNode.Length; iExec++)
 								{
-									if(strArray[idx2] == aryNode[iExec])
+									if(strArray[idxToken] == aryNode[iExec])
 									{
 										if(aryNode[iExec] == "STOP")
 										{
@@ -1021,9 +1019,8 @@ namespace DRAVARIO.Dialogs
 											// panel it is the current time. E.g. ontimer="30" on
 											// panel 8 with STOP at time T writes T plus 30 days.
 											DateTime dtTmp = System.DateTime.Now;
-											string st2;
-											int i2 = _nowPanelIndex;
-											switch(i2)
+											string stStop;
+											switch(_nowPanelIndex)
 											{
 												//再表示
 												case 42:
@@ -1032,13 +1029,12 @@ namespace DRAVARIO.Dialogs
 													// SupportEND token later in the same row writes back
 													// what was just read rather than the entered date.
 													se = CommonFunctionS.Read_XML(_appFileInfo.NECPRMS_FilePath, "/PP/Balloon/SupportEND");
-													char[] program001 = new char[]{' '};
-													string[] seArray = se.Split(program001);
+													string[] seArray = se.Split(stSeparator);
 													dtTmp = DateTime.Parse(seArray[0]);
 													// Example: a support end on day D with ontimer="30"
 													// gives D minus 30 days, i.e. the notice becomes due
 													// 30 days before support ends.
-													dtTmp = dtTmp.AddDays(-int.Parse(objList.Item(0).ChildNodes.Item(iPagerank).FirstChild.Attributes[aryNode[iExec]].InnerText));
+													dtTmp = dtTmp.AddDays(-int.Parse(objList.Item(0).ChildNodes.Item(iMatchRow).FirstChild.Attributes[aryNode[iExec]].InnerText));
 													break;
 												}
 												case 131:
@@ -1047,12 +1043,12 @@ namespace DRAVARIO.Dialogs
 												case 12:
 												{
 													//現在のSTOP時刻追加日
-													st2 = CommonFunctionS.Read_XML(_appFileInfo.NECPRMS_FilePath, "/PP/Balloon/STOP");
+													stStop = CommonFunctionS.Read_XML(_appFileInfo.NECPRMS_FilePath, "/PP/Balloon/STOP");
 													// STOP is read back from the file. If the row sets
 													// STOP before ontimer, the time just written is
 													// used; otherwise the previously stored one is used.
-													dtTmp = DateTime.Parse(st2);
-													dtTmp = dtTmp.AddDays(int.Parse(objList.Item(0).ChildNodes.Item(iPagerank).FirstChild.Attributes[aryNode[iExec]].InnerText));
+													dtTmp = DateTime.Parse(stStop);
+													dtTmp = dtTmp.AddDays(int.Parse(objList.Item(0).ChildNodes.Item(iMatchRow).FirstChild.Attributes[aryNode[iExec]].InnerText));
 													break;
 												}
 												//満了案内
@@ -1068,11 +1064,10 @@ namespace DRAVARIO.Dialogs
 													break;
 												}
 											}
-											string so = dtTmp.ToString();
-											if(!CommonFunctionS.Write_XML(_appFileInfo.NECPRMS_FilePath, "/PP/Balloon/" + aryNode[iExec], so))
+											if(!CommonFunctionS.Write_XML(_appFileInfo.NECPRMS_FilePath, "/PP/Balloon/" + aryNode[iExec], dtTmp.ToString()))
 												return -1;
 										}
-										else if(!CommonFunctionS.Write_XML(_appFileInfo.NECPRMS_FilePath, "/PP/Balloon/" + aryNode[iExec], objList.Item(0).ChildNodes.Item(iPagerank).FirstChild.Attributes[aryNode[iExec]].InnerText))
+										else if(!CommonFunctionS.Write_XML(_appFileInfo.NECPRMS_FilePath, "/PP/Balloon/" + aryNode[iExec], objList.Item(0).ChildNodes.Item(iMatchRow).FirstChild.Attributes[aryNode[iExec]].InnerText))
 										{
 											return -1;
 										}
@@ -1081,7 +1076,7 @@ namespace DRAVARIO.Dialogs
 							}
 						}
 					}
-					return iPagero;
+					return iNextPanel;
 				}
 				else
 				{
@@ -1815,14 +1810,13 @@ namespace DRAVARIO.Dialogs
 					return;
 				}
 				char[] stSeparator = new char[]{' '};
-				string[] banhoArray = se.Split(stSeparator);
+				string[] seArray = se.Split(stSeparator);
 				string[] wkArray;
 				// Only the part before the first space is used, split on '/' in year, month, day
 				// order. A value with fewer than three parts throws, and the catch closes the
 				// dialog.
-				string str3 = banhoArray[0];
 				stSeparator = new char[]{'/'};
-				wkArray = str3.Split(stSeparator);
+				wkArray = seArray[0].Split(stSeparator);
 
 				//サポート終了日付取得
 				iPanel021.yearLabel.Text = wkArray[0];
