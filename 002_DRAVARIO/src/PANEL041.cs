@@ -70,12 +70,10 @@ namespace DRAVARIO
         public string SupportEnd_Data
         {
             get{
-                string str = "";
                 // The time part is literal placeholder text, and month and day are not
                 // zero-padded, so 2030, 4, 1 gives "2030/4/1 HH:MM:SS". The parts are joined as
                 // typed, with no check that they form a date.
-                str = yearTBox.Text + "/" + monthTBox.Text + "/" + dayTBox.Text + " HH:MM:SS";
-                return str;
+                return yearTBox.Text + "/" + monthTBox.Text + "/" + dayTBox.Text + " HH:MM:SS";
             }
         }
         //*******************************************************************
@@ -123,7 +121,7 @@ namespace DRAVARIO
 			this.Visible = false;
 			
 			//次へボタン設定
-			if (proIdTBox.Text.Length == (int)proIdTBox.MaxLength && yearTBox.Text.Length == (int)yearTBox.MaxLength 
+			if (proIdTBox.Text.Length == proIdTBox.MaxLength && yearTBox.Text.Length == yearTBox.MaxLength 
                 && monthTBox.Text.Length > 0 && dayTBox.Text.Length > 0)
 			{
 				nextBtn.Enabled = true;
@@ -501,8 +499,8 @@ namespace DRAVARIO
 			try
 			{
 				//次へボタン設定
-				if (proIdTBox.Text.Length == (int)proIdTBox.MaxLength 
-                    && yearTBox.Text.Length == (int)yearTBox.MaxLength 
+				if (proIdTBox.Text.Length == proIdTBox.MaxLength 
+                    && yearTBox.Text.Length == yearTBox.MaxLength 
                     && monthTBox.Text.Length > 0 && dayTBox.Text.Length > 0)
 				{
 					nextBtn.Enabled = true;	

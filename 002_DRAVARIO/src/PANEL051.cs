@@ -229,7 +229,7 @@ namespace DRAVARIO
 			try
 			{
 				//次へボタン設定（お客様番号が最大文字数まで入力された時だけ有効）
-				nextBtn.Enabled = (proIdTBox.Text.Length == (int)proIdTBox.MaxLength);
+				nextBtn.Enabled = (proIdTBox.Text.Length == proIdTBox.MaxLength);
 			}
 			catch
 			{
