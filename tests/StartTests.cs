@@ -18,7 +18,7 @@ namespace Tests
 			firstPage = Files.Get(Path.Combine(dir, "default.xml"), "/PP/Message/MES001/L1");
 		}
 
-		// Job 2: from a shortcut, necprms.xml is made from default.xml and the wizard opens on page 001
+		// From a shortcut, necprms.xml is made from default.xml and the wizard opens on page 001
 		[Test]
 		public void ShortcutStartRepairsAndOpensFirstPage()
 		{
@@ -57,7 +57,7 @@ namespace Tests
 			}
 		}
 
-		// Job 3: /s shows the balloon; its click records form Wizard and the wizard follows
+		// /s shows the balloon; its click records form Wizard and the wizard follows
 		[Test]
 		public void ServiceStartBalloonClickOpensWizard()
 		{
@@ -72,7 +72,7 @@ namespace Tests
 			}
 		}
 
-		// Job 11: without default.xml or appinfo.xml: the error message, an event log entry, nothing opened
+		// Without default.xml or appinfo.xml: the error message, an event log entry, nothing opened
 		[TestCase("default.xml")]
 		[TestCase("appinfo.xml")]
 		public void StartWithoutSettingsFileReportsError(string missing)

@@ -7,7 +7,7 @@ namespace Tests
 	[TestFixture]
 	public class WatchdogTests
 	{
-		// Job 1: a watchdog pass, after its own five-minute first wait
+		// A watchdog pass, after its own five-minute first wait
 		[Test]
 		public void PassRestoresSettingsAndStartsNoticeTool()
 		{

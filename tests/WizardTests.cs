@@ -24,7 +24,7 @@ namespace Tests
 			page.dayTBox.Text = day;
 		}
 
-		// Job 5: Next, Back and Cancel follow the Action rows, a RADIO choice picks the row, and
+		// Next, Back and Cancel follow the Action rows, a RADIO choice picks the row, and
 		// Back from an input page to 3 or 23 clears it
 		[Test]
 		public void FlowFollowsActionRows()
@@ -67,7 +67,7 @@ namespace Tests
 			}
 		}
 
-		// Job 6: a bad number or a past date shows the error and keeps the page; good input is written
+		// A bad number or a past date shows the error and keeps the page; good input is written
 		[Test]
 		public void CustomerNumberAndSupportEndAreChecked()
 		{
@@ -126,7 +126,7 @@ namespace Tests
 			}
 		}
 
-		// Job 7: page 42 records PPSPACK and a reminder 30 days before the support end
+		// Page 42 records PPSPACK and a reminder 30 days before the support end
 		[Test]
 		public void Close42RecordsPpspack()
 		{
@@ -144,7 +144,7 @@ namespace Tests
 			}
 		}
 
-		// Job 7: a link page's OK records OTHER
+		// A link page's OK records OTHER
 		[Test]
 		public void Close622RecordsOther()
 		{
@@ -159,7 +159,7 @@ namespace Tests
 			}
 		}
 
-		// Job 7: 8 and 131 go to the tray with Status IconOnly and the reminder date; 131's No closes
+		// 8 and 131 go to the tray with Status IconOnly and the reminder date; 131's No closes
 		[Test]
 		public void ClosesToTray()
 		{
@@ -200,7 +200,7 @@ namespace Tests
 			}
 		}
 
-		// Job 8: in the tray, the icon's menu item asks for the wizard; the timer, once ontimer has
+		// In the tray, the icon's menu item asks for the wizard; the timer, once ontimer has
 		// passed, asks for the balloon
 		[Test]
 		public void TrayMenuAndTimer()
@@ -228,7 +228,7 @@ namespace Tests
 			}
 		}
 
-		// Job 9: the support link is the OEM or the other URL, by the OS serial number
+		// The support link is the OEM or the other URL, by the OS serial number
 		[TestCase("00330-80000-00000-AAOEM", "/PP/URL/OEM")]
 		[TestCase("00330-80000-00000-AA123", "/PP/URL/ETC")]
 		public void SupportLinkFollowsSerialNumber(string serial, string url)
@@ -247,7 +247,7 @@ namespace Tests
 			}
 		}
 
-		// Job 10: with Support ON the wizard opens on page 21, showing the stored support end
+		// With Support ON the wizard opens on page 21, showing the stored support end
 		[Test]
 		public void Page21ShowsStoredSupportEnd()
 		{
