@@ -287,7 +287,7 @@ namespace DRAVARIO {
 		}
 		#endregion
 
-		#region 程階エラーハンドラ
+		#region 最上位エラーハンドラ
 		private static void TopLevelErrorHandler(Object sender, UnhandledExceptionEventArgs args) {
 			CommonFunctionS.Error_Proc();
 				return;
