@@ -240,7 +240,7 @@ namespace WELVIFEN
                             }
 
                             DateTime nowDT = System.DateTime.Now;
-                            DateTime wkDT = System.DateTime.Now;
+                            DateTime wkDT;
                             // An ontimer that is not a date counts as an error, like a failed read.
                             if (DateTime.TryParse(timer, out wkDT) == false)
                             {
